@@ -1,0 +1,107 @@
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Runtime.Serialization;
+using System.Runtime.Serialization.Formatters.Binary;
+using System.Windows.Forms;
+using AlphaUtils;
+using Xunit;
+using static VideoBuilder.Tests.Dialogs;
+
+namespace VideoBuilder.Tests
+{
+    public class SlideTests
+    {
+        [Fact]
+        public void SlideKeepsCaptionFloatingImageAndNarrationWhenSavedAndOpened()
+        {
+            var caption = new TransparentRichTextBox { Text = "Sunset over the bay" };
+            var floating = new ImageControl { BackgroundImage = new Bitmap(8, 6), Location = new Point(5, 7), Size = new Size(20, 30) };
+            var slide = new TextImage(new Bitmap(40, 30), caption, true, new List<ImageControl> { floating }, "notes");
+            slide.SpeechFilename = "narration.wav";
+
+            var stream = new MemoryStream();
+            new BinaryFormatter().Serialize(stream, slide);
+            stream.Position = 0;
+            var opened = (TextImage)new BinaryFormatter().Deserialize(stream);
+
+            Assert.Equal("Sunset over the bay", opened.TextBox.Text.TrimEnd());
+            Assert.Equal(new Size(40, 30), opened.Image.Size);
+            Assert.True(opened.HideText);
+            Assert.Equal("notes", opened.PptText);
+            Assert.Equal("narration.wav", opened.SpeechFilename);
+            var image = Assert.Single(opened.FloatingImages);
+            Assert.Equal(new Point(5, 7), image.Location);
+            Assert.Equal(new Size(20, 30), image.Size);
+            Assert.Equal(new Size(8, 6), image.BackgroundImage.Size);
+        }
+
+        [Fact]
+        public void OlderSlideWithPlainTextOpens()
+        {
+            var info = new SerializationInfo(typeof(TextImage), new FormatterConverter());
+            info.AddValue("Image", new Bitmap(4, 4));
+            info.AddValue("Text", "plain caption");
+            info.AddValue("HideText", false);
+            info.AddValue("PptText", "");
+
+            var slide = new TextImage(info, new StreamingContext());
+
+            Assert.Equal("plain caption", slide.TextBox.Text);
+            Assert.Empty(slide.FloatingImages);
+            Assert.Equal("", slide.SpeechFilename);
+        }
+
+        [Fact]
+        public void MainFormMakesSlidesOfSelectedPicturesAndSavesAndOpensThem()
+        {
+            var main = new MainForm();
+            main.Show();
+            Bitmap a = new Bitmap(40, 30), b = new Bitmap(50, 30);
+
+            var shown = Answering(() => Find<Button>(main, "searchImagesButton").PerformClick(), search =>
+            {
+                Find<ListBox>(search, "listBoxSelectedImages").Items.AddRange(new object[] { a, b });
+                Find<Button>(search, "buttonOK").PerformClick();
+            });
+
+            Assert.Equal(new[] { "SearchImagesForm" }, shown);
+            Assert.Equal(new[] { a.Size, b.Size }, main.Slides.Select(s => s.Image.Size));
+            Assert.All(main.Slides, s => Assert.Equal("", s.TextBox.Text.TrimEnd()));
+            Assert.Equal(2, Find<ListBox>(main, "slidesListBox").Items.Count);
+
+            string file = Path.GetTempFileName();
+            main.SaveSlides(file);
+            var reopened = new MainForm();
+            reopened.Show();
+            reopened.OpenSlides(file);
+
+            Assert.Equal(new[] { a.Size, b.Size }, reopened.Slides.Select(s => s.Image.Size));
+            Assert.Equal(2, Find<ListBox>(reopened, "slidesListBox").Items.Count);
+        }
+
+        [Fact]
+        public void MainFormKeepsAcceptedOptionsAndSoundtrack()
+        {
+            var main = new MainForm();
+            main.Show();
+            Assert.Equal(new Size(960, 720), main.Options.Size);
+
+            Answering(() => Find<Button>(main, "optionsButton").PerformClick(), options =>
+            {
+                Find<CheckBox>(options, "checkBoxLowVideoSize").Checked = true;
+                Find<Button>(options, "acceptButton").PerformClick();
+            });
+            Answering(() => Find<Button>(main, "soundtrackButton").PerformClick(), soundtrack =>
+            {
+                Find<TextBox>(soundtrack, "openFileTextBox").Text = "song.mp3";
+                Find<TextBox>(soundtrack, "soundVolumTextBox").Text = "60";
+                Find<Button>(soundtrack, "acceptButton").PerformClick();
+            });
+
+            Assert.Equal(new Size(480, 320), main.Options.Size);
+            Assert.Equal(60, main.Options.SoundVolum);
+        }
+    }
+}
