@@ -13,6 +13,32 @@ namespace VideoBuilder.Tests
 {
     public class SlideTests
     {
+        class DrawnImageListBox : ImageListBox
+        {
+            public void Draw(Graphics graphics, Rectangle row)
+            {
+                OnDrawItem(new DrawItemEventArgs(graphics, Font, row, 0, DrawItemState.None));
+            }
+        }
+
+        [Fact]
+        public void ImageListBoxDrawsAPictureCentredAtTheRowHeight()
+        {
+            var picture = new Bitmap(400, 200);
+            using (Graphics g = Graphics.FromImage(picture)) g.Clear(Color.Red);
+            var list = new DrawnImageListBox();
+            list.Items.Add(picture);
+            var canvas = new Bitmap(300, 101);
+
+            using (Graphics g = Graphics.FromImage(canvas)) list.Draw(g, new Rectangle(0, 0, 300, 101));
+
+            // 200 wide and 100 high, from x 50 to 250.
+            Assert.Equal(Color.White.ToArgb(), canvas.GetPixel(45, 50).ToArgb());
+            Assert.Equal(Color.Red.ToArgb(), canvas.GetPixel(55, 50).ToArgb());
+            Assert.Equal(Color.Red.ToArgb(), canvas.GetPixel(245, 98).ToArgb());
+            Assert.Equal(Color.White.ToArgb(), canvas.GetPixel(255, 50).ToArgb());
+        }
+
         [Fact]
         public void SlideKeepsCaptionFloatingImageAndNarrationWhenSavedAndOpened()
         {
@@ -86,12 +112,13 @@ namespace VideoBuilder.Tests
         {
             var main = new MainForm();
             main.Show();
-            Assert.Equal(new Size(960, 720), main.Options.Size);
+            VideoOptions options = main.Options;
+            Assert.Equal(new Size(960, 720), options.Size);
 
-            Answering(() => Find<Button>(main, "optionsButton").PerformClick(), options =>
+            Answering(() => Find<Button>(main, "optionsButton").PerformClick(), dialog =>
             {
-                Find<CheckBox>(options, "checkBoxLowVideoSize").Checked = true;
-                Find<Button>(options, "acceptButton").PerformClick();
+                Find<CheckBox>(dialog, "checkBoxLowVideoSize").Checked = true;
+                Find<Button>(dialog, "acceptButton").PerformClick();
             });
             Answering(() => Find<Button>(main, "soundtrackButton").PerformClick(), soundtrack =>
             {
@@ -100,8 +127,9 @@ namespace VideoBuilder.Tests
                 Find<Button>(soundtrack, "acceptButton").PerformClick();
             });
 
-            Assert.Equal(new Size(480, 320), main.Options.Size);
-            Assert.Equal(60, main.Options.SoundVolum);
+            options = main.Options;
+            Assert.Equal(new Size(480, 320), options.Size);
+            Assert.Equal(60, options.SoundVolum);
         }
     }
 }
