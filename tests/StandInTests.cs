@@ -79,6 +79,7 @@ namespace VideoBuilder.Tests
             ListBox found = Search(engine, "heron");
 
             Assert.Equal(new[] { 30, 40 }, found.Items.Cast<Bitmap>().Select(b => b.Width));
+            Assert.Equal(100, Find<ProgressBar>(found.FindForm(), "progressBar1").Value);
         }
 
         [Fact]
