@@ -14,7 +14,7 @@ import os
 import ssl
 import sys
 from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
-from urllib.parse import parse_qsl, quote, urlsplit
+from urllib.parse import parse_qsl, quote, unquote, urlsplit
 
 port, pictures, updates, secret, certificate, key = sys.argv[1:7]
 tls_context = ssl.SSLContext(ssl.PROTOCOL_TLS_SERVER)
@@ -47,7 +47,7 @@ class Handler(BaseHTTPRequestHandler):
         address = "%s://%s/pictures/" % (self.scheme, host)
 
         if url.path.startswith("/pictures/"):
-            self.send_file(os.path.join(pictures, os.path.basename(url.path)), "image/png")
+            self.send_file(os.path.join(pictures, unquote(os.path.basename(url.path))), "image/png")
         elif host == "updates-host.example":
             self.send_file(os.path.join(updates, url.path.lstrip("/")), "text/xml")
         elif host == "picasaweb.google.com" and url.path == "/data/feed/base/all":

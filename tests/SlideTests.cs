@@ -80,7 +80,7 @@ namespace VideoBuilder.Tests
         }
 
         [Fact]
-        public void MainFormMakesSlidesOfSelectedPicturesAndSavesAndOpensThem()
+        public void MainFormMakesSlidesOfSelectedPicturesSavesAndOpensThemAndKeepsThemWhenAFileIsNotSlides()
         {
             var main = new MainForm();
             main.Show();
@@ -103,6 +103,13 @@ namespace VideoBuilder.Tests
             reopened.Show();
             reopened.OpenSlides(file);
 
+            Assert.Equal(new[] { a.Size, b.Size }, reopened.Slides.Select(s => s.Image.Size));
+            Assert.Equal(2, Find<ListBox>(reopened, "slidesListBox").Items.Count);
+
+            string sound = Path.GetTempFileName();
+            File.WriteAllText(sound, "RIFF....WAVEfmt ");
+
+            Assert.Equal(new[] { "MessageBoxForm" }, Answering(() => reopened.OpenSlides(sound)));
             Assert.Equal(new[] { a.Size, b.Size }, reopened.Slides.Select(s => s.Image.Size));
             Assert.Equal(2, Find<ListBox>(reopened, "slidesListBox").Items.Count);
         }

@@ -69,14 +69,14 @@ namespace VideoBuilder.Tests
         [InlineData("radioButtonPicasa")]
         [InlineData("radioButtonAmazon")]
         [InlineData("radioButtonPinterest")]
-        public void SearchDownloadsTheMatchingPicturesUpToTheMaximum(string engine)
+        public void SearchOfTwoWordsDownloadsTheMatchingPicturesUpToTheMaximum(string engine)
         {
-            new Bitmap(30, 20).Save(Path.Combine(Pictures, "heron-1.png"), ImageFormat.Png);
-            new Bitmap(40, 20).Save(Path.Combine(Pictures, "heron-2.png"), ImageFormat.Png);
-            new Bitmap(50, 20).Save(Path.Combine(Pictures, "heron-3.png"), ImageFormat.Png);
-            new Bitmap(60, 20).Save(Path.Combine(Pictures, "swan.png"), ImageFormat.Png);
+            new Bitmap(30, 20).Save(Path.Combine(Pictures, "red car 1.png"), ImageFormat.Png);
+            new Bitmap(40, 20).Save(Path.Combine(Pictures, "red car 2.png"), ImageFormat.Png);
+            new Bitmap(50, 20).Save(Path.Combine(Pictures, "red car 3.png"), ImageFormat.Png);
+            new Bitmap(60, 20).Save(Path.Combine(Pictures, "red bus.png"), ImageFormat.Png);
 
-            ListBox found = Search(engine, "heron");
+            ListBox found = Search(engine, "red car");
 
             Assert.Equal(new[] { 30, 40 }, found.Items.Cast<Bitmap>().Select(b => b.Width));
             Assert.Equal(100, Find<ProgressBar>(found.FindForm(), "progressBar1").Value);

@@ -109,19 +109,36 @@ namespace VideoBuilder
         /// </summary>
         public void SaveSlides(string fileName)
         {
-            using (FileStream stream = File.Create(fileName))
+            try
             {
-                new BinaryFormatter().Serialize(stream, Slides.ToArray());
+                using (FileStream stream = File.Create(fileName))
+                {
+                    new BinaryFormatter().Serialize(stream, Slides.ToArray());
+                }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("error occured " + ex.Message);
             }
         }
 
+        /// <summary>
+        /// The slides on screen stay when the file can't be read as slides.
+        /// </summary>
         public void OpenSlides(string fileName)
         {
-            using (FileStream stream = File.OpenRead(fileName))
+            try
             {
-                Slides = new List<TextImage>((TextImage[])new BinaryFormatter().Deserialize(stream));
+                using (FileStream stream = File.OpenRead(fileName))
+                {
+                    Slides = new List<TextImage>((TextImage[])new BinaryFormatter().Deserialize(stream));
+                }
+                ShowSlides();
             }
-            ShowSlides();
+            catch (Exception ex)
+            {
+                MessageBox.Show("error occured " + ex.Message);
+            }
         }
 
         private void ShowSlides()

@@ -102,10 +102,7 @@ namespace VideoBuilder
                         {
                             int iStart = m.Groups[1].Value.ToString().IndexOf("http");
                             int iEnd = m.Groups[1].Value.ToString().IndexOf("&amp");
-                            // The second argument of Substring is a length, counted from iStart;
-                            // the surrounding catch swallows any out-of-range error and ends this
-                            // page's matching.
-                            string substr = m.Groups[1].Value.ToString().Substring(iStart, iEnd);
+                            string substr = m.Groups[1].Value.ToString().Substring(iStart, iEnd - iStart);
                             if (substr != "")
                             {
                                 images.Add(substr);
@@ -226,7 +223,7 @@ namespace VideoBuilder
                 {
                     int iStart = m.Groups[1].Value.ToString().IndexOf("http");
                     int iEnd = m.Groups[1].Value.ToString().IndexOf("&amp");
-                    string substr = m.Groups[1].Value.ToString().Substring(iStart, iEnd);
+                    string substr = m.Groups[1].Value.ToString().Substring(iStart, iEnd - iStart);
                     images.Add(substr);
                     if (images.Count >= maxResults)
                     {
@@ -258,9 +255,7 @@ namespace VideoBuilder
             r1["Operation"] = "ItemSearch";
             r1["ResponseGroup"] = "Medium";
             r1["SearchIndex"] = "Blended";
-            // The keyword is percent-encoded here before signing, so the signed URL carries it
-            // already encoded.
-            r1["Keywords"] = EncodeUrl(searchString);
+            r1["Keywords"] = searchString;
 
             // The helper builds the request URL with its signature from these parameters and the
             // access keys.
