@@ -3,7 +3,7 @@
 Picasa's photo feed, Amazon's product API and Pinterest's pin search. It runs on loopback as the
 proxy that Mono's WebClient and WebRequest use (http_proxy); for https it answers CONNECT and speaks
 TLS itself, with a certificate for those hosts signed by an authority of its own. Pictures come
-from a folder, matched by file name; update files from another folder, by path.
+from a folder, matched by file name; update files from another folder, by path, over https only.
 
 usage: standin_server.py PORT PICTURES UPDATES SECRET CERTIFICATE KEY
 """
@@ -48,7 +48,7 @@ class Handler(BaseHTTPRequestHandler):
 
         if url.path.startswith("/pictures/"):
             self.send_file(os.path.join(pictures, unquote(os.path.basename(url.path))), "image/png")
-        elif host == "updates-host.example":
+        elif host == "updates-host.example" and self.scheme == "https":
             self.send_file(os.path.join(updates, url.path.lstrip("/")), "text/xml")
         elif host == "picasaweb.google.com" and url.path == "/data/feed/base/all":
             names = matching(query.get("q", ""))[:int(query.get("max-results", "100"))]

@@ -50,6 +50,11 @@ namespace VideoBuilder.Tests
             Assert.Equal(2, Find<ComboBox>(dialog, "speakerComboBox").SelectedIndex);
             Assert.True(Find<CheckBox>(dialog, "chekBoxHighestVideoSize").Checked);
             Assert.Equal("1080", Find<TextBox>(dialog, "heightImageTextBox").Text);
+
+            var unset = new OptionsForm(new VideoOptions());
+            unset.Show();
+            Assert.Equal(0, Find<ComboBox>(unset, "speakerComboBox").SelectedIndex);
+            Assert.True(Find<CheckBox>(unset, "chekBoxHighVideoSize").Checked);
         }
 
         [Fact]

@@ -137,6 +137,7 @@ namespace VideoBuilder.Tests
             options = main.Options;
             Assert.Equal(new Size(480, 320), options.Size);
             Assert.Equal(60, options.SoundVolum);
+            Assert.Equal("song.mp3", options.BgSoundFile);
         }
     }
 }

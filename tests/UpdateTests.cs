@@ -14,6 +14,14 @@ namespace VideoBuilder.Tests
             Assert.Empty(Answering(() => EncoDeco.CheckUpdate("http://updates-host.example/", "1.0.0")));
             Assert.Equal(new[] { "frmUpdate" }, Answering(() => EncoDeco.CheckUpdate("http://updates-host.example/", "1.0.1")));
             Assert.Equal(new[] { "frmUpdate" }, Answering(() => EncoDeco.CheckUpdate("http://updates-host.example/", "2.0.0")));
+
+            // With no address handed in, nothing is started, not even the address of the last
+            // update file (here a program, since no browser opens addresses), and the program goes on.
+            Program.UpdatePath = "/bin/true";
+            var main = new MainForm();
+            main.Show();
+            Assert.Equal(new[] { "frmUpdate" }, Answering(() => EncoDeco.CheckUpdate(string.Empty, "1.0.1")));
+            Assert.True(main.Visible);
         }
 
         [Fact]

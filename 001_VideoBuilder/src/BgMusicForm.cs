@@ -122,6 +122,7 @@ namespace VideoBuilder
         
         void AcceptButtonClick(object sender, EventArgs e)
         {
+            this.SoundFile = this.openFileTextBox.Text;
             if (this.openFileTextBox.Text == "")
             {
                 this.SoundFile = "";

@@ -629,14 +629,18 @@ namespace VideoBuilder
             {
                 Application.DoEvents();
                 string xmlString;
-                WebRequest myWebRequest = WebRequest.Create("http://updates-host.example/updates/mrr/avc-updater.xml");//update file
-                WebResponse myWebResponse = myWebRequest.GetResponse();
-                Application.DoEvents();
-                StreamReader sr = new StreamReader(myWebResponse.GetResponseStream());
-                xmlString = sr.ReadToEnd();
-                Application.DoEvents();
-                sr.Close();
-                myWebResponse.Close();
+                WebRequest myWebRequest = WebRequest.Create("https://updates-host.example/updates/mrr/avc-updater.xml");//update file, over https so that no one on the way can change the address it names
+                using (WebResponse myWebResponse = myWebRequest.GetResponse())
+                {
+                    Application.DoEvents();
+                    using (StreamReader sr = new StreamReader(myWebResponse.GetResponseStream()))
+                    {
+                        xmlString = sr.ReadToEnd();
+                        Application.DoEvents();
+                        sr.Close();
+                    }
+                    myWebResponse.Close();
+                }
 
                 Regex rx = new Regex(@"(\d{1,9}.\d{1,9}.\d{1,9})", RegexOptions.IgnoreCase | RegexOptions.Compiled);
                 Match match = rx.Match(xmlString);
@@ -712,9 +716,9 @@ namespace VideoBuilder
                             
                             frmUpdate.ShowDialog();
 
-                            if (Program.UpdatePath != string.Empty)
+                            if (path != string.Empty)
                             {
-                                System.Diagnostics.Process.Start(Program.UpdatePath);
+                                System.Diagnostics.Process.Start(path);
 
                                 Application.ExitThread();
                                 Application.Exit();

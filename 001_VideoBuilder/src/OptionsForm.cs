@@ -23,10 +23,10 @@ namespace VideoBuilder
             Options.SpeechVolum = 100;
             Options.DelayBtwSlides = 3;
             Options.Notes = false;
-            var speech = new SpeechSynthesizer();
             // The voice defaults to the first installed one; this throws if the system has no
             // voices.
-            Options.Voice = speech.GetInstalledVoices()[0];
+            using (var speech = new SpeechSynthesizer())
+                Options.Voice = speech.GetInstalledVoices()[0];
             Options.Size = new System.Drawing.Size(960, 720);
         }
 
@@ -49,9 +49,7 @@ namespace VideoBuilder
         {
             InitializeComponent();
 
-            // Options is a value copied from the caller, so Equals(null) is false for any argument
-            // and the default branch never runs.
-            if (!options.Equals(null)) // options defined
+            if (!options.Equals(default(VideoOptions))) // options defined
                 Options = options;
             else  // default options
             {
@@ -59,8 +57,8 @@ namespace VideoBuilder
                 Options.SpeechVolum = 100;
                 Options.DelayBtwSlides = 3;
                 Options.Notes = false;
-                var speech = new SpeechSynthesizer();
-                Options.Voice = speech.GetInstalledVoices()[0];
+                using (var speech = new SpeechSynthesizer())
+                    Options.Voice = speech.GetInstalledVoices()[0];
                 Options.Size = new System.Drawing.Size(960, 720);
             }
         }
@@ -250,16 +248,18 @@ namespace VideoBuilder
             Options.SpeechVolum = 100;
             Options.DelayBtwSlides = 3;
             Options.Notes = false;
-            var speech = new SpeechSynthesizer();
-            Options.Voice = speech.GetInstalledVoices()[0];
+            using (var speech = new SpeechSynthesizer())
+                Options.Voice = speech.GetInstalledVoices()[0];
             Options.Size = new System.Drawing.Size(960, 720);
         }
 
         private void OptionsLoad(object sender, EventArgs e)
             {
-                SpeechSynthesizer synth = new SpeechSynthesizer();
-                var voicesInfos = synth.GetInstalledVoices();
-                _voiceInfos = voicesInfos.ToList();
+                using (SpeechSynthesizer synth = new SpeechSynthesizer())
+                {
+                    var voicesInfos = synth.GetInstalledVoices();
+                    _voiceInfos = voicesInfos.ToList();
+                }
             
                 foreach (var voiceInfo in _voiceInfos)
                 {

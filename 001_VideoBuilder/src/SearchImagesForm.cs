@@ -160,6 +160,7 @@ namespace VideoBuilder
             if (e.Error != null)
             {
                 MessageBox.Show("Error: " + e.Error.Message);
+                DownloadImagesFinished(null, null);
                 return;
             }
 
@@ -208,6 +209,7 @@ namespace VideoBuilder
             if (e.Error != null)
             {
                 MessageBox.Show("Error: " + e.Error.Message);
+                DownloadImagesFinished(null, null);
                 return;
             }
 
@@ -276,6 +278,7 @@ namespace VideoBuilder
             if (e.Error != null)
             {
                 MessageBox.Show("Error: " + e.Error.Message);
+                DownloadImagesFinished(null, null);
                 return;
             }
 
@@ -387,6 +390,7 @@ namespace VideoBuilder
             if (e.Error != null)
             {
                 MessageBox.Show("Error: " + e.Error.Message);
+                DownloadImagesFinished(null, null);
                 return;
             }
 
@@ -538,15 +542,16 @@ namespace VideoBuilder
         }
 
         /// <summary>
-        /// Keeps only ASCII letters and digits; every other UTF-16 char becomes %XX of its code,
-        /// e.g. a space gives %20. Chars above 0xFF give more than two hex digits.
+        /// Keeps only ASCII letters and digits; every other byte of the UTF-8 text becomes %XX,
+        /// e.g. a space gives %20 and an e with an acute accent %C3%A9.
         /// </summary>
         public static string EncodeUrl(string str)
         {
             String b = "";
-            for (int i = 0; i<str.Length; i++)
+            byte[] bytes = System.Text.Encoding.UTF8.GetBytes(str);
+            for (int i = 0; i<bytes.Length; i++)
             {
-                int c = (int) str[i];
+                int c = bytes[i];
                 if (c >= '0' && c <= '9' || c >= 'A' && c <= 'Z' || c >= 'a' && c <= 'z')
                 {
                     b+=(char) c;

@@ -41,7 +41,7 @@ namespace System.Speech.Synthesis
         }
     }
 
-    public class SpeechSynthesizer
+    public class SpeechSynthesizer : IDisposable
     {
         /// <summary>
         /// `espeak-ng --voices` prints a header, then a line a voice: priority, language,
@@ -65,6 +65,11 @@ namespace System.Speech.Synthesis
                 process.WaitForExit();
             }
             return voices.AsReadOnly();
+        }
+
+        // Each listing's process is ended and released in GetInstalledVoices: nothing is held.
+        public void Dispose()
+        {
         }
     }
 }
