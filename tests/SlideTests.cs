@@ -47,10 +47,7 @@ namespace VideoBuilder.Tests
             var slide = new TextImage(new Bitmap(40, 30), caption, true, new List<ImageControl> { floating }, "notes");
             slide.SpeechFilename = "narration.wav";
 
-            var stream = new MemoryStream();
-            new BinaryFormatter().Serialize(stream, slide);
-            stream.Position = 0;
-            var opened = (TextImage)new BinaryFormatter().Deserialize(stream);
+            var opened = SavedAndOpened(slide);
 
             Assert.Equal("Sunset over the bay", opened.TextBox.Text.TrimEnd());
             Assert.Equal(new Size(40, 30), opened.Image.Size);
@@ -61,6 +58,18 @@ namespace VideoBuilder.Tests
             Assert.Equal(new Point(5, 7), image.Location);
             Assert.Equal(new Size(20, 30), image.Size);
             Assert.Equal(new Size(8, 6), image.BackgroundImage.Size);
+
+            var title = SavedAndOpened(new TextImage(null, new TransparentRichTextBox { Text = "The end" }, false, null, ""));
+            Assert.Null(title.Image);
+            Assert.Equal("The end", title.TextBox.Text.TrimEnd());
+        }
+
+        static TextImage SavedAndOpened(TextImage slide)
+        {
+            var stream = new MemoryStream();
+            new BinaryFormatter().Serialize(stream, slide);
+            stream.Position = 0;
+            return (TextImage)new BinaryFormatter().Deserialize(stream);
         }
 
         [Fact]

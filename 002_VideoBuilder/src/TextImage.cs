@@ -105,10 +105,6 @@ namespace VideoBuilder {
         }
 
         public void GetObjectData(SerializationInfo info, StreamingContext context) {
-            // With no picture nothing is written, and reading such a slide back fails at the first
-            // GetValue.
-            if (Image == null)
-                return;
             info.AddValue("Image", Image);
             info.AddValue("Text", TextBox.Rtf);
             info.AddValue("HideText", HideText);
