@@ -637,9 +637,7 @@ namespace VideoBuilder
                     {
                         xmlString = sr.ReadToEnd();
                         Application.DoEvents();
-                        sr.Close();
                     }
-                    myWebResponse.Close();
                 }
 
                 Regex rx = new Regex(@"(\d{1,9}.\d{1,9}.\d{1,9})", RegexOptions.IgnoreCase | RegexOptions.Compiled);
