@@ -29,13 +29,13 @@ namespace VideoBuilder
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(SearchImagesForm));
-            this.radioButton1 = new System.Windows.Forms.RadioButton();
+            this.radioButtonGoogle = new System.Windows.Forms.RadioButton();
             this.radioButtonPinterest = new System.Windows.Forms.RadioButton();
             this.radioButtonAmazon = new System.Windows.Forms.RadioButton();
             this.radioButtonPicasa = new System.Windows.Forms.RadioButton();
-            this.numericUpDownMaxResultsPicasa = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownMaxResults = new System.Windows.Forms.NumericUpDown();
             this.label2 = new System.Windows.Forms.Label();
-            this.textBoxPicasa = new System.Windows.Forms.TextBox();
+            this.textBoxSearch = new System.Windows.Forms.TextBox();
             this.label1 = new System.Windows.Forms.Label();
             this.buttonSearch = new System.Windows.Forms.Button();
             this.progressBar1 = new System.Windows.Forms.ProgressBar();
@@ -53,16 +53,16 @@ namespace VideoBuilder
             this.panel1 = new System.Windows.Forms.Panel();
             this.listBoxSelectedImages = new VideoBuilder.ImageListBox();
             this.listBoxDownloadedImages = new VideoBuilder.ImageListBox();
-            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownMaxResultsPicasa)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownMaxResults)).BeginInit();
             this.panel1.SuspendLayout();
             this.SuspendLayout();
             // 
-            // radioButton1
+            // radioButtonGoogle
             // 
-            resources.ApplyResources(this.radioButton1, "radioButton1");
-            this.radioButton1.Name = "radioButton1";
-            this.radioButton1.TabStop = true;
-            this.radioButton1.UseVisualStyleBackColor = true;
+            resources.ApplyResources(this.radioButtonGoogle, "radioButtonGoogle");
+            this.radioButtonGoogle.Name = "radioButtonGoogle";
+            this.radioButtonGoogle.TabStop = true;
+            this.radioButtonGoogle.UseVisualStyleBackColor = true;
             // 
             // radioButtonPinterest
             // 
@@ -84,16 +84,16 @@ namespace VideoBuilder
             this.radioButtonPicasa.TabStop = true;
             this.radioButtonPicasa.UseVisualStyleBackColor = true;
             // 
-            // numericUpDownMaxResultsPicasa
+            // numericUpDownMaxResults
             // 
-            resources.ApplyResources(this.numericUpDownMaxResultsPicasa, "numericUpDownMaxResultsPicasa");
-            this.numericUpDownMaxResultsPicasa.Minimum = new decimal(new int[] {
+            resources.ApplyResources(this.numericUpDownMaxResults, "numericUpDownMaxResults");
+            this.numericUpDownMaxResults.Minimum = new decimal(new int[] {
             1,
             0,
             0,
             0});
-            this.numericUpDownMaxResultsPicasa.Name = "numericUpDownMaxResultsPicasa";
-            this.numericUpDownMaxResultsPicasa.Value = new decimal(new int[] {
+            this.numericUpDownMaxResults.Name = "numericUpDownMaxResults";
+            this.numericUpDownMaxResults.Value = new decimal(new int[] {
             20,
             0,
             0,
@@ -104,10 +104,10 @@ namespace VideoBuilder
             resources.ApplyResources(this.label2, "label2");
             this.label2.Name = "label2";
             // 
-            // textBoxPicasa
+            // textBoxSearch
             // 
-            resources.ApplyResources(this.textBoxPicasa, "textBoxPicasa");
-            this.textBoxPicasa.Name = "textBoxPicasa";
+            resources.ApplyResources(this.textBoxSearch, "textBoxSearch");
+            this.textBoxSearch.Name = "textBoxSearch";
             // 
             // label1
             // 
@@ -228,17 +228,17 @@ namespace VideoBuilder
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(137)))), ((int)(((byte)(169)))), ((int)(((byte)(184)))));
             this.Controls.Add(this.panel1);
-            this.Controls.Add(this.radioButton1);
+            this.Controls.Add(this.radioButtonGoogle);
             this.Controls.Add(this.buttonDown);
             this.Controls.Add(this.radioButtonPinterest);
             this.Controls.Add(this.buttonUp);
             this.Controls.Add(this.radioButtonAmazon);
             this.Controls.Add(this.buttonOK);
             this.Controls.Add(this.radioButtonPicasa);
-            this.Controls.Add(this.numericUpDownMaxResultsPicasa);
+            this.Controls.Add(this.numericUpDownMaxResults);
             this.Controls.Add(this.buttonCancelWindow);
             this.Controls.Add(this.label2);
-            this.Controls.Add(this.textBoxPicasa);
+            this.Controls.Add(this.textBoxSearch);
             this.Controls.Add(this.buttonRemoveImage);
             this.Controls.Add(this.label1);
             this.Controls.Add(this.buttonAddImage);
@@ -252,7 +252,7 @@ namespace VideoBuilder
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.Fixed3D;
             this.Name = "SearchImagesForm";
             this.ShowInTaskbar = false;
-            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownMaxResultsPicasa)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownMaxResults)).EndInit();
             this.panel1.ResumeLayout(false);
             this.panel1.PerformLayout();
             this.ResumeLayout(false);
@@ -262,9 +262,9 @@ namespace VideoBuilder
 
         #endregion
 
-        private System.Windows.Forms.NumericUpDown numericUpDownMaxResultsPicasa;
+        private System.Windows.Forms.NumericUpDown numericUpDownMaxResults;
         private System.Windows.Forms.Label label2;
-        private System.Windows.Forms.TextBox textBoxPicasa;
+        private System.Windows.Forms.TextBox textBoxSearch;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.Button buttonSearch;
         private System.Windows.Forms.ProgressBar progressBar1;
@@ -284,7 +284,7 @@ namespace VideoBuilder
         private System.Windows.Forms.RadioButton radioButtonAmazon;
         private System.Windows.Forms.RadioButton radioButtonPicasa;
         private System.Windows.Forms.RadioButton radioButtonPinterest;
-        private System.Windows.Forms.RadioButton radioButton1;
+        private System.Windows.Forms.RadioButton radioButtonGoogle;
         private System.Windows.Forms.Panel panel1;
     }
 }

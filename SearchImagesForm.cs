@@ -34,19 +34,19 @@ namespace VideoBuilder
             {
                 if (radioButtonPicasa.Checked)
                 {
-                    SearchPicasa(textBoxPicasa.Text, (int)numericUpDownMaxResultsPicasa.Value);
+                    SearchPicasa(textBoxSearch.Text, (int)numericUpDownMaxResults.Value);
                 }
                 else if (radioButtonAmazon.Checked)
                 {
-                    SearchAmazon(textBoxPicasa.Text, (int)numericUpDownMaxResultsPicasa.Value);
+                    SearchAmazon(textBoxSearch.Text, (int)numericUpDownMaxResults.Value);
                 }
                 else if (radioButtonPinterest.Checked)
                 {
-                    SearchPinterest(textBoxPicasa.Text, (int)numericUpDownMaxResultsPicasa.Value);
+                    SearchPinterest(textBoxSearch.Text, (int)numericUpDownMaxResults.Value);
                 }
-                else if (radioButton1.Checked)
+                else if (radioButtonGoogle.Checked)
                 {
-                    GoogleSearch(textBoxPicasa.Text, (int)numericUpDownMaxResultsPicasa.Value);
+                    GoogleSearch(textBoxSearch.Text, (int)numericUpDownMaxResults.Value);
                 }
             }
             catch (Exception ex)

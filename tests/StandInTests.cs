@@ -52,8 +52,8 @@ namespace VideoBuilder.Tests
             var dialog = new SearchImagesForm();
             dialog.Show();
             Find<RadioButton>(dialog, engine).Checked = true;
-            Find<TextBox>(dialog, "textBoxPicasa").Text = query;
-            Find<NumericUpDown>(dialog, "numericUpDownMaxResultsPicasa").Value = 2;
+            Find<TextBox>(dialog, "textBoxSearch").Text = query;
+            Find<NumericUpDown>(dialog, "numericUpDownMaxResults").Value = 2;
             Button search = Find<Button>(dialog, "buttonSearch");
 
             Assert.Empty(Answering(() =>
