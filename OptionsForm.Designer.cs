@@ -244,7 +244,7 @@ namespace VideoBuilder
             this.checkBoxMediumVideoSize.Text = "Med (640x480) 4:3";
             this.checkBoxMediumVideoSize.UseVisualStyleBackColor = true;
             this.checkBoxMediumVideoSize.CheckedChanged += new System.EventHandler(this.checkBoxMediumVideoSize_CheckedChanged);
-            this.checkBoxMediumVideoSize.CheckStateChanged += new System.EventHandler(this.checkBox2_CheckStateChanged);
+            this.checkBoxMediumVideoSize.CheckStateChanged += new System.EventHandler(this.checkBoxMediumVideoSize_CheckStateChanged);
             // 
             // checkBoxLowVideoSize
             // 
@@ -256,7 +256,7 @@ namespace VideoBuilder
             this.checkBoxLowVideoSize.Text = "Low (480x320) 3:2";
             this.checkBoxLowVideoSize.UseVisualStyleBackColor = true;
             this.checkBoxLowVideoSize.CheckedChanged += new System.EventHandler(this.checkBoxLowVideoSize_CheckedChanged);
-            this.checkBoxLowVideoSize.CheckStateChanged += new System.EventHandler(this.checkBox3_CheckStateChanged);
+            this.checkBoxLowVideoSize.CheckStateChanged += new System.EventHandler(this.checkBoxLowVideoSize_CheckStateChanged);
             // 
             // label11
             // 

@@ -348,7 +348,7 @@ namespace VideoBuilder
             }
         }
 
-        private void checkBox2_CheckStateChanged(object sender, EventArgs e)
+        private void checkBoxMediumVideoSize_CheckStateChanged(object sender, EventArgs e)
         {
             if (this.checkBoxMediumVideoSize.Checked == true)
             {
@@ -360,7 +360,7 @@ namespace VideoBuilder
                 this.checkBoxHigh2.Checked = false;
             }
         }
-        private void checkBox3_CheckStateChanged(object sender, EventArgs e)
+        private void checkBoxLowVideoSize_CheckStateChanged(object sender, EventArgs e)
         {
             if (checkBoxLowVideoSize.Checked == true)
             {
