@@ -72,17 +72,17 @@ namespace VideoBuilder {
             // drops every image after it.
             while (true) {
                 try {
-                    var location_key = "floatingImage" + index.ToString(CultureInfo.InvariantCulture);
-                    var location_key_loc = "floatingImageLocation" + index.ToString(CultureInfo.InvariantCulture);
-                    var location_key_size = "floatingImageSize" + index.ToString(CultureInfo.InvariantCulture);
+                    var image_key = "floatingImage" + index.ToString(CultureInfo.InvariantCulture);
+                    var location_key = "floatingImageLocation" + index.ToString(CultureInfo.InvariantCulture);
+                    var size_key = "floatingImageSize" + index.ToString(CultureInfo.InvariantCulture);
 
-                    var img = (Bitmap)info.GetValue(location_key, typeof(Bitmap));
-                    var location = (Point)info.GetValue(location_key_loc, typeof(Point));
-                    var size = (Size)info.GetValue(location_key_size, typeof(Size));
+                    var img = (Bitmap)info.GetValue(image_key, typeof(Bitmap));
+                    var location = (Point)info.GetValue(location_key, typeof(Point));
+                    var size = (Size)info.GetValue(size_key, typeof(Size));
 
 
                     var imgControl = new ImageControl();
-                    imgControl.BackgroundImage = (Image)img;
+                    imgControl.BackgroundImage = img;
                     imgControl.Location = location;
                     imgControl.Width = size.Width;
                     imgControl.Height = size.Height;
