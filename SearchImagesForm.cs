@@ -9,7 +9,6 @@ using System.Collections;
 using System.Xml;
 using System.Text.RegularExpressions;
 using System.Threading;
-using VideoBuilder;
 using AmazonProductAdvtApi;
 
 namespace VideoBuilder
@@ -100,9 +99,9 @@ namespace VideoBuilder
                         Regex r = new Regex(regexImgSrc, RegexOptions.IgnoreCase | RegexOptions.Multiline);
                         for (Match m = r.Match(strResult); m.Success; m = m.NextMatch())
                         {
-                            int iStart = m.Groups[1].Value.ToString().IndexOf("http");
-                            int iEnd = m.Groups[1].Value.ToString().IndexOf("&amp");
-                            string substr = m.Groups[1].Value.ToString().Substring(iStart, iEnd - iStart);
+                            int iStart = m.Groups[1].Value.IndexOf("http");
+                            int iEnd = m.Groups[1].Value.IndexOf("&amp");
+                            string substr = m.Groups[1].Value.Substring(iStart, iEnd - iStart);
                             if (substr != "")
                             {
                                 images.Add(substr);
@@ -223,9 +222,9 @@ namespace VideoBuilder
                 Regex r = new Regex(regexImgSrc, RegexOptions.IgnoreCase | RegexOptions.Multiline);
                 for (Match m = r.Match(e.Result); m.Success; m = m.NextMatch())
                 {
-                    int iStart = m.Groups[1].Value.ToString().IndexOf("http");
-                    int iEnd = m.Groups[1].Value.ToString().IndexOf("&amp");
-                    string substr = m.Groups[1].Value.ToString().Substring(iStart, iEnd - iStart);
+                    int iStart = m.Groups[1].Value.IndexOf("http");
+                    int iEnd = m.Groups[1].Value.IndexOf("&amp");
+                    string substr = m.Groups[1].Value.Substring(iStart, iEnd - iStart);
                     images.Add(substr);
                     if (images.Count >= maxResults)
                     {
@@ -251,17 +250,17 @@ namespace VideoBuilder
 
             SignedRequestHelper helper = new SignedRequestHelper(accessKeyId, secretKey, "YOUR_ASSOCIATE_TAG", endPoint);
 
-            IDictionary<string, string> r1 = new Dictionary<string, string>();
-            r1["Service"] = "AWSECommerceService";
-            r1["Version"] = "2011-08-01";
-            r1["Operation"] = "ItemSearch";
-            r1["ResponseGroup"] = "Medium";
-            r1["SearchIndex"] = "Blended";
-            r1["Keywords"] = searchString;
+            IDictionary<string, string> parameters = new Dictionary<string, string>();
+            parameters["Service"] = "AWSECommerceService";
+            parameters["Version"] = "2011-08-01";
+            parameters["Operation"] = "ItemSearch";
+            parameters["ResponseGroup"] = "Medium";
+            parameters["SearchIndex"] = "Blended";
+            parameters["Keywords"] = searchString;
 
             // The helper builds the request URL with its signature from these parameters and the
             // access keys.
-            String requestUrl = helper.Sign(r1);
+            String requestUrl = helper.Sign(parameters);
 
             WebClient client = new WebClient();
             client.DownloadProgressChanged += webClientAmazon_DownloadProgressChanged;
@@ -291,17 +290,17 @@ namespace VideoBuilder
                 StringReader stream = new StringReader(e.Result);
                 xmldoc.Load(stream);
 
-                XmlNode nod = xmldoc.DocumentElement;
+                XmlNode root = xmldoc.DocumentElement;
 
                 // Walks ItemSearchResponse/Items/Item/LargeImage/URL by element name; only the
                 // first Items element and the first LargeImage URL of each item are read.
-                if (nod.Name == "ItemSearchResponse")
+                if (root.Name == "ItemSearchResponse")
                 {
-                    foreach (XmlNode _n in nod.ChildNodes)
+                    foreach (XmlNode child in root.ChildNodes)
                     {
-                        if (_n.Name == "Items")
+                        if (child.Name == "Items")
                         {
-                            foreach (XmlNode n in _n.ChildNodes)
+                            foreach (XmlNode n in child.ChildNodes)
                             {
                                 if (n.Name == "Item")
                                 {
@@ -558,7 +557,7 @@ namespace VideoBuilder
                 }
                 else
                 {
-                    b += string.Format("%{0:X2}", (int) c);
+                    b += string.Format("%{0:X2}", c);
                 }
             }
             return b;
@@ -663,9 +662,9 @@ namespace VideoBuilder
             {
                 // Moves the item by removing and reinserting it, then reselects it so repeated
                 // clicks keep moving the same image.
-                object item1 = listBoxSelectedImages.Items[ind];
+                object item = listBoxSelectedImages.Items[ind];
                 listBoxSelectedImages.Items.RemoveAt(ind);
-                listBoxSelectedImages.Items.Insert(ind - 1, item1);
+                listBoxSelectedImages.Items.Insert(ind - 1, item);
                 listBoxSelectedImages.SelectedIndex = ind - 1;
             }
         }
@@ -675,9 +674,9 @@ namespace VideoBuilder
             int ind = listBoxSelectedImages.SelectedIndex;
             if (ind >= 0 && ind < listBoxSelectedImages.Items.Count - 1)
             {
-                object item1 = listBoxSelectedImages.Items[ind];
+                object item = listBoxSelectedImages.Items[ind];
                 listBoxSelectedImages.Items.RemoveAt(ind);
-                listBoxSelectedImages.Items.Insert(ind + 1, item1);
+                listBoxSelectedImages.Items.Insert(ind + 1, item);
                 listBoxSelectedImages.SelectedIndex = ind + 1;
             }
         }
