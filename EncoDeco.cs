@@ -654,9 +654,9 @@ namespace VideoBuilder
                 }
                 if (Program.UpdateVer != null)
                 {
-                    string[] seps1 = { "." };
-                    string[] CurrentVersion = Application.ProductVersion.Split(seps1, StringSplitOptions.RemoveEmptyEntries);
-                    string[] UpdateVersion = Program.UpdateVer.Split(seps1, StringSplitOptions.RemoveEmptyEntries);
+                    string[] separators = { "." };
+                    string[] CurrentVersion = Application.ProductVersion.Split(separators, StringSplitOptions.RemoveEmptyEntries);
+                    string[] UpdateVersion = Program.UpdateVer.Split(separators, StringSplitOptions.RemoveEmptyEntries);
                     bool isUpdate = false;
                     if (Convert.ToInt32(UpdateVersion[0]) > Convert.ToInt32(CurrentVersion[0]))
                         isUpdate = true;
@@ -695,9 +695,9 @@ namespace VideoBuilder
             {                
                 if (path != null)
                 {
-                    string[] seps1 = { "." };
-                    string[] CurrentVersion = Application.ProductVersion.Split(seps1, StringSplitOptions.RemoveEmptyEntries);
-                    string[] UpdateVersion = version.Split(seps1, StringSplitOptions.RemoveEmptyEntries);
+                    string[] separators = { "." };
+                    string[] CurrentVersion = Application.ProductVersion.Split(separators, StringSplitOptions.RemoveEmptyEntries);
+                    string[] UpdateVersion = version.Split(separators, StringSplitOptions.RemoveEmptyEntries);
                     bool isUpdate = false;
                     if (Convert.ToInt32(UpdateVersion[0]) > Convert.ToInt32(CurrentVersion[0]))
                         isUpdate = true;
@@ -732,14 +732,12 @@ namespace VideoBuilder
         }
         public static void clearIECache()
         {
-            string f;
             string[] cookies = Directory.GetFiles(Environment.GetFolderPath(Environment.SpecialFolder.Cookies), "*", SearchOption.AllDirectories);
-            foreach (var cook in cookies)
+            foreach (var cookie in cookies)
             {
-                f = cook;
                 try
                 {
-                    File.Delete(f);
+                    File.Delete(cookie);
                 }
                 catch { }
             }
