@@ -37,15 +37,15 @@ namespace VideoBuilder
             Bitmap b = o as Bitmap;
             if (b != null)
             {
-                int hgt = e.Bounds.Height - 1;
+                int height = e.Bounds.Height - 1;
                 // Keeps the aspect ratio: a 400x200 bitmap in a row 101 high is drawn 200 wide and
                 // 100 high.
-                int wgt = b.Width * hgt / b.Height;
+                int width = b.Width * height / b.Height;
 
-                int ox = (e.Bounds.Width - wgt) / 2;
+                int ox = (e.Bounds.Width - width) / 2;
                 int oy = 0;
 
-                e.Graphics.DrawImage(b, e.Bounds.X + ox, e.Bounds.Y + oy, wgt, hgt);
+                e.Graphics.DrawImage(b, e.Bounds.X + ox, e.Bounds.Y + oy, width, height);
             }
         }
     }
