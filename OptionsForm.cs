@@ -257,8 +257,7 @@ namespace VideoBuilder
             {
                 using (SpeechSynthesizer synth = new SpeechSynthesizer())
                 {
-                    var voicesInfos = synth.GetInstalledVoices();
-                    _voiceInfos = voicesInfos.ToList();
+                    _voiceInfos = synth.GetInstalledVoices().ToList();
                 }
             
                 foreach (var voiceInfo in _voiceInfos)
